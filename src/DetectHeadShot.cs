@@ -27,9 +27,8 @@ private bool _Flag;
 		_Flag = _LocationDamage.GetHeadShotS();
 	if(_Flag){
 
-				// Overwrites the coin value with the running total plus 20, so the second head
-				// shot stores 40.
-				PlayerPrefs.SetInt (GameConstants.keyForCoinsCollection, HeadShots + 20);
+				// Adds 20 to the saved coin total, keeping the coins earned before.
+				PlayerPrefs.SetInt (GameConstants.keyForCoinsCollection, PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection) + 20);
 				PlayerPrefs.Save ();
 
 				HeadShots= HeadShots+20;

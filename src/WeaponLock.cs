@@ -10,7 +10,7 @@ public GameObject[] _WeaponObject;
 int headShots = 5;
 /// <summary>
 /// Runs once when the screen loads. Unlocking is on only when the saved HeadShots value is 1. A
-/// missing coin key reads as 0, which matches no price.
+/// missing coin key reads as 0, which covers no price.
 /// </summary>
 void Start () 
 	{
@@ -40,14 +40,14 @@ void Start ()
 
 
 //Weapon 2
-	if(PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection)==50)
+	if(PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection)>=50)
 	
 	{
 		
 		
-		// Each check reads the total left by the ones above it. After any deduction at most 50
-		// coins remain, which is below every later price, so one Start unlocks at most one weapon.
-		// For example, 450 coins unlocks weapon 7 and leaves 50.
+		// Each check reads the total left by the ones above it, so one Start unlocks, cheapest
+		// first, each weapon the coins still cover. For example, 450 coins unlocks weapons 2 to 4
+		// and leaves 150.
 		if(_WeaponObject[1].GetComponent<UnityEngine.UI.Button>().interactable==true)
 		
 		{
@@ -55,8 +55,8 @@ void Start ()
 		}
 		
 		else {	
-		// A button that is already enabled skips the deduction, so a total matching an owned
-		// weapon is kept.
+		// A button that is already enabled skips the deduction, so an owned weapon costs
+		// nothing again.
 		_WeaponObject[1].GetComponent<UnityEngine.UI.Button>().interactable=true;
 		
 		_WeaponObject [1].transform.GetChild (2).gameObject.SetActive(false);
@@ -71,7 +71,7 @@ void Start ()
 	//Weapon 2 End
 	
 	//Weapon 3
-	if(PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection)==100)
+	if(PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection)>=100)
 	
 	{
 		
@@ -98,7 +98,7 @@ void Start ()
 	
 	
 	//Weapon4
-	if(PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection)==170)
+	if(PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection)>=170)
 	{
 	if(_WeaponObject[3].GetComponent<UnityEngine.UI.Button>().interactable==true)
 
@@ -124,7 +124,7 @@ void Start ()
 	
 	
 	//Weapon5
-	if(PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection)==250)
+	if(PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection)>=250)
 	
 	{
 		
@@ -152,7 +152,7 @@ void Start ()
 	
 	
 	//Weapon6
-	if(PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection)==350)
+	if(PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection)>=350)
 	
 	{
 		
@@ -179,7 +179,7 @@ void Start ()
 	
 	
 	//Weapon 7
-	if(PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection)==450)
+	if(PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection)>=450)
 	
 	{
 		
@@ -204,7 +204,7 @@ void Start ()
 	}
 	
 	//Weapon 8
-	if(PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection)==550)
+	if(PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection)>=550)
 	
 	{
 		

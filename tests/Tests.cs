@@ -22,7 +22,7 @@ public class HeadShotRewardTests
 		player.SendMessage("Update");
 		Assert.Equal(70, PlayerPrefs.GetInt(GameConstants.keyForCoinsCollection));
 
-		foreach (int coins in new[] { 20, 40 })
+		foreach (int coins in new[] { 90, 110 })
 		{
 			locationDamage.headShotDetected = true;
 			player.SendMessage("Update");
@@ -64,10 +64,10 @@ public class WeaponScreenTests
 	}
 
 	[Fact]
-	public void UnlockModeUnlocksTheFreeWeaponAndTheOneTheCoinsMatch()
+	public void UnlockModeUnlocksTheFreeWeaponAndTheOnesTheCoinsCover()
 	{
-		AssertUnlocked(OpenScreen(1, 450), 0, 6);
-		Assert.Equal(50, PlayerPrefs.GetInt(GameConstants.keyForCoinsCollection));
+		AssertUnlocked(OpenScreen(1, 450), 0, 1, 2, 3);
+		Assert.Equal(150, PlayerPrefs.GetInt(GameConstants.keyForCoinsCollection));
 	}
 
 	[Fact]
@@ -80,8 +80,8 @@ public class WeaponScreenTests
 	[Fact]
 	public void AnOwnedWeaponKeepsTheCoins()
 	{
-		GameObject[] weapons = OpenScreen(1, 100, 2);
-		Assert.True(weapons[2].transform.GetChild(2).gameObject.activeSelf);
-		Assert.Equal(100, PlayerPrefs.GetInt(GameConstants.keyForCoinsCollection));
+		GameObject[] weapons = OpenScreen(1, 60, 1);
+		Assert.True(weapons[1].transform.GetChild(2).gameObject.activeSelf);
+		Assert.Equal(60, PlayerPrefs.GetInt(GameConstants.keyForCoinsCollection));
 	}
 }
