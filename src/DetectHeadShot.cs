@@ -4,7 +4,7 @@ public class DetectHeadShot : MonoBehaviour {
 
 private LocationDamage _LocationDamage;
 private int HeadShots;
-private bool _Flag;
+private bool _HeadShotDetected;
 
 	// Use this for initialization
 
@@ -24,8 +24,8 @@ private bool _Flag;
 	// Update is called once per frame
 	void Update () {
 	
-		_Flag = _LocationDamage.GetHeadShotS();
-	if(_Flag){
+		_HeadShotDetected = _LocationDamage.GetHeadShotS();
+	if(_HeadShotDetected){
 
 				// Adds 20 to the saved coin total, keeping the coins earned before.
 				PlayerPrefs.SetInt (GameConstants.keyForCoinsCollection, PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection) + 20);
@@ -34,8 +34,8 @@ private bool _Flag;
 				HeadShots= HeadShots+20;
 
 			print ("HeadShot Detected" + PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection));
-			_Flag = false;
-			_LocationDamage.headShotDetected = _Flag;
+			_HeadShotDetected = false;
+			_LocationDamage.headShotDetected = _HeadShotDetected;
 		}
 	
 	}
