@@ -3,7 +3,7 @@ using UnityEngine;
 public class DetectHeadShot : MonoBehaviour {
 
 private LocationDamage _LocationDamage;
-private int HeadShots;
+private int HeadShotCoins;
 private bool _HeadShotDetected;
 
 	// Use this for initialization
@@ -31,7 +31,7 @@ private bool _HeadShotDetected;
 				PlayerPrefs.SetInt (GameConstants.keyForCoinsCollection, PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection) + 20);
 				PlayerPrefs.Save ();
 
-				HeadShots= HeadShots+20;
+				HeadShotCoins= HeadShotCoins+20;
 
 			print ("HeadShot Detected" + PlayerPrefs.GetInt (GameConstants.keyForCoinsCollection));
 			_HeadShotDetected = false;
